@@ -1,0 +1,57 @@
+using UnityEngine;
+
+[System.Serializable]
+public class fireball : MonoBehaviour {
+	public int uvAnimationTileX = 3;
+	public int uvAnimationTileY = 1;
+	public float framesPerSecond = 10.0f;
+	private float randomHeight;
+	public float flyingSpeed;
+	public float varies;
+	public GameObject explosion;
+	public Texture[] beeTexturesPack;
+	
+	public virtual void Start () {
+	}
+	
+	public virtual void Update () {
+	transform.Translate(flyingSpeed*Time.deltaTime,0,0);
+	
+	if(transform.position.x< -2.0f){
+	Destroy(gameObject);
+	}
+	
+	    // Calculate index
+	    int index = (int)(Time.time * framesPerSecond);
+	    // repeat when exhausting all frames
+	    index = index % (uvAnimationTileX * uvAnimationTileY);
+	
+	    // Size of every tile
+	    Vector2 size = new Vector2 (1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY);
+	    // split into horizontal and vertical index
+	    int uIndex = index % uvAnimationTileX;
+	    int vIndex = index / uvAnimationTileX;
+	
+	    // build offset
+	    // v coordinate is the bottom of the image in opengl so we need to invert.
+	    Vector2 offset = new Vector2 (uIndex * size.x, 1.0f - size.y - vIndex * size.y);
+	
+	    renderer.material.SetTextureOffset ("_MainTex", offset);
+	    renderer.material.SetTextureScale  ("_MainTex", size);
+	
+	}
+	
+	public virtual void OnTriggerEnter(Collider incoming){
+	if(incoming.gameObject.tag=="greenBall"){
+	Destroy(gameObject);
+	Instantiate(explosion,transform.position,transform.rotation);
+	Destroy(incoming.gameObject);
+	score.d+=10;
+	}
+	else if(incoming.gameObject.tag=="greenBallSpecial"){
+	Destroy(gameObject);
+	Instantiate(explosion,transform.position,transform.rotation);
+	score.d+=30;
+	}
+	}
+}
