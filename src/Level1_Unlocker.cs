@@ -10,7 +10,7 @@ public class Level1_Unlocker : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        PlayerPrefs.SetInt("SavedGamePlay ", 1);
+        PlayerPrefs.SetInt("SavedGamePlay 1", 1);
         Debug.Log("SavedGamePlay 1= 1");
         Application.LoadLevel("GamePlay 2");
     }

@@ -93,8 +93,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached5 == 5)
         {
-            this.level5Locked.SetActive(false);
-            this.level5Collider.SetActive(true);
+            this.level6Locked.SetActive(false);
+            this.level6Collider.SetActive(true);
         }
         else if (this.levelReached5 == 0)
         {
@@ -103,8 +103,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached6 == 6)
         {
-            this.level6Locked.SetActive(false);
-            this.level6Collider.SetActive(true);
+            this.level7Locked.SetActive(false);
+            this.level7Collider.SetActive(true);
         }
         else if (this.levelReached6 == 0)
         {
@@ -113,8 +113,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached7 == 7)
         {
-            this.level7Locked.SetActive(false);
-            this.level7Collider.SetActive(true);
+            this.level8Locked.SetActive(false);
+            this.level8Collider.SetActive(true);
         }
         else if (this.levelReached7 == 0)
         {
@@ -123,8 +123,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached8 == 8)
         {
-            this.level8Locked.SetActive(false);
-            this.level8Collider.SetActive(true);
+            this.level9Locked.SetActive(false);
+            this.level9Collider.SetActive(true);
         }
         else if (this.levelReached8 == 0)
         {
@@ -133,8 +133,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached9 == 9)
         {
-            this.level9Locked.SetActive(false);
-            this.level9Collider.SetActive(true);
+            this.level10Locked.SetActive(false);
+            this.level10Collider.SetActive(true);
         }
         else if (this.levelReached9 == 0)
         {
@@ -143,8 +143,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached10 == 10)
         {
-            this.level10Locked.SetActive(false);
-            this.level10Collider.SetActive(true);
+            this.level11Locked.SetActive(false);
+            this.level11Collider.SetActive(true);
         }
         else if (this.levelReached10 == 0)
         {
@@ -153,8 +153,8 @@ public class MenuLevelLock1 : MonoBehaviour
         }
         if (this.levelReached11 == 11)
         {
-            this.level11Locked.SetActive(false);
-            this.level11Collider.SetActive(true);
+            this.level12Locked.SetActive(false);
+            this.level12Collider.SetActive(true);
         }
         else if (this.levelReached11 == 0)
         {

@@ -13,7 +13,7 @@ public class ScrollUV : MonoBehaviour
         scrollSpeed_Y = 0.5F;
     }
 
-    public virtual void update()
+    public virtual void Update()
     {
         float x = Time.time*this.scrollSpeed_X;
         float y = Time.time*this.scrollSpeed_Y;

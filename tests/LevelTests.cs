@@ -8,21 +8,86 @@ public class LevelTests
 {
 	public LevelTests() => Engine.Reset();
 
-	static void Click(GameObject target)
+	static string Click(GameObject target)
 	{
-		Input.Click(Camera.main.WorldToScreenPoint(target.transform.position));
-		Engine.RunFrame(0.02f);
+		Scenes.Click(target);
+		return Engine.RunFrame(0.02f);
+	}
+
+	static void Beaten(int levels)
+	{
+		for (int n = 1; n <= levels; n++) PlayerPrefs.SetInt("SavedGamePlay " + n, n);
 	}
 
 	[Fact]
 	public void UnlockButtonSavesTheLevelBeatenAndLoadsTheNext()
 	{
-		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		GameObject button = new GameObject("Level3");
-		button.AddComponent<Collider>();
+		Scenes.MainCamera();
+		GameObject button = Scenes.Solid("Level3", 0, 0);
 		button.AddComponent<Level3_Unlocker>();
 		Click(button);
 		Assert.Equal(2, PlayerPrefs.GetInt("SavedGamePlay 2"));
 		Assert.Equal("GamePlay 3", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void FirstUnlockButtonOpensLevelTwoInTheMenu()
+	{
+		Scenes.MainCamera();
+		GameObject button = Scenes.Solid("Level1", 0, 0);
+		button.AddComponent<Level1_Unlocker>();
+		Assert.Equal("GamePlay 2", Click(button));
+		MenuLevelLock menu = Scenes.LevelMenu<MenuLevelLock>(13);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(new[] { 1, 2 }, Scenes.OpenLevels(menu, 13));
+	}
+
+	[Fact]
+	public void MenuOpensTheLevelAfterEachBeatenOneAndLoadsAClickedOpenLevel()
+	{
+		Beaten(3);
+		MenuLevelLock menu = Scenes.LevelMenu<MenuLevelLock>(13);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(new[] { 1, 2, 3, 4 }, Scenes.OpenLevels(menu, 13));
+		Assert.False(menu.level4Locked.activeSelf);
+		Assert.Equal("GamePlay 4", Click(menu.level4Collider));
+	}
+
+	[Fact]
+	public void LockedLevelShowsItsIconAndAClickLoadsNothing()
+	{
+		MenuLevelLock menu = Scenes.LevelMenu<MenuLevelLock>(13);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(new[] { 1 }, Scenes.OpenLevels(menu, 13));
+		Assert.False(menu.level1Locked.activeSelf);
+		Assert.True(menu.level2Locked.activeSelf);
+		Assert.Null(Click(menu.level2Collider));
+		Assert.Equal("", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void TwelveSlotMenuOpensLevelSixOnceFiveAreBeaten()
+	{
+		Beaten(5);
+		MenuLevelLock1 menu = Scenes.LevelMenu<MenuLevelLock1>(12);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, Scenes.OpenLevels(menu, 12));
+		Assert.False(menu.level6Locked.activeSelf);
+		Assert.Equal("GamePlay 6", Click(menu.level6Collider));
+	}
+
+	[Theory]
+	[InlineData(typeof(DeleteAllPrefs))]
+	[InlineData(typeof(DeleteAllPrefs1))]
+	public void ResetWipesProgressAndBestScore(System.Type reset)
+	{
+		Beaten(4);
+		PlayerPrefs.SetInt("bestScore", 300);
+		typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(reset).Invoke(new GameObject("reset"), null);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(0, PlayerPrefs.GetInt("bestScore"));
+		MenuLevelLock menu = Scenes.LevelMenu<MenuLevelLock>(13);
+		Engine.RunFrame(0.02f);
+		Assert.Equal(new[] { 1 }, Scenes.OpenLevels(menu, 13));
 	}
 }
