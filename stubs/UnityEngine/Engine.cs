@@ -20,7 +20,7 @@ namespace UnityEngine
 		// A prefab: it is not in the scene and gets no messages; Instantiate makes live copies of it.
 		public static GameObject Prefab(string name) => new GameObject(name, false);
 
-		// Starts again from nothing: no objects, time 0, no saved values, no input, nothing loaded, drawn or opened.
+		// Starts again from nothing: no objects, time 0, an 800 x 480 screen, no saved values or input, nothing loaded, drawn or opened.
 		public static void Reset()
 		{
 			scene.Clear();
@@ -28,6 +28,8 @@ namespace UnityEngine
 			now = levelStart = 0;
 			levelToLoad = null;
 			Time.timeScale = 1;
+			Screen.width = 800;
+			Screen.height = 480;
 			PlayerPrefs.DeleteAll();
 			Input.Clear();
 			GUI.drawn.Clear();
