@@ -59,7 +59,7 @@ namespace UnityEngine
 				hit.collider.gameObject.SendMessage("OnMouseDown", null);
 			foreach (string message in new[] { "FixedUpdate", "Update" })
 			{
-				foreach (MonoBehaviour script in Scripts().Where(s => s.started)) Send(script, message, null, true);
+				foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled)) Send(script, message);
 			}
 			foreach (MonoBehaviour script in Scripts())
 			{
@@ -75,7 +75,7 @@ namespace UnityEngine
 				}
 			}
 			GUI.drawn.Clear();
-			foreach (MonoBehaviour script in Scripts().Where(s => s.started)) Send(script, "OnGUI", null, true);
+			foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled)) Send(script, "OnGUI");
 			foreach (KeyValuePair<Object, double> entry in doomed.Where(d => d.Value <= now).ToArray())
 			{
 				doomed.Remove(entry);
@@ -99,9 +99,8 @@ namespace UnityEngine
 		internal static void Destroy(Object obj, float t) => doomed.Add(new KeyValuePair<Object, double>(obj, now + t));
 
 		// Unity calls a message by its name; an exception in it is logged and the frame goes on.
-		internal static void Send(MonoBehaviour script, string message, object value = null, bool onlyIfRunning = false)
+		internal static void Send(MonoBehaviour script, string message, object value = null)
 		{
-			if (onlyIfRunning && !(script.enabled && script.gameObject.activeSelf && script.gameObject.components.Contains(script))) return;
 			MethodInfo method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (method == null) return;
 			try
