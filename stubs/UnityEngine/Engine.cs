@@ -69,8 +69,8 @@ namespace UnityEngine
 					{
 						if (call.repeat < 0) script.invocations.Remove(call);
 						Send(script, call.method);
+						if (call.repeat <= 0) break;
 						call.due += call.repeat;
-						if (call.repeat == 0) break;
 					}
 				}
 			}
