@@ -8,12 +8,6 @@ public class LevelTests
 {
 	public LevelTests() => Engine.Reset();
 
-	static string Click(GameObject target)
-	{
-		Scenes.Click(target);
-		return Engine.RunFrame(0.02f);
-	}
-
 	static void Beaten(int levels)
 	{
 		for (int n = 1; n <= levels; n++) PlayerPrefs.SetInt("SavedGamePlay " + n, n);
@@ -25,7 +19,7 @@ public class LevelTests
 		Scenes.MainCamera();
 		GameObject button = Scenes.Solid("Level3", 0, 0);
 		button.AddComponent<Level3_Unlocker>();
-		Click(button);
+		Play.Click(button);
 		Assert.Equal(2, PlayerPrefs.GetInt("SavedGamePlay 2"));
 		Assert.Equal("GamePlay 3", Application.loadedLevelName);
 	}
@@ -36,7 +30,7 @@ public class LevelTests
 		Scenes.MainCamera();
 		GameObject button = Scenes.Solid("Level1", 0, 0);
 		button.AddComponent<Level1_Unlocker>();
-		Assert.Equal("GamePlay 2", Click(button));
+		Assert.Equal("GamePlay 2", Play.Click(button));
 		MenuLevelLock menu = Scenes.LevelMenu<MenuLevelLock>(13);
 		Engine.RunFrame(0.02f);
 		Assert.Equal(new[] { 1, 2 }, Scenes.OpenLevels(menu, 13));
@@ -50,7 +44,7 @@ public class LevelTests
 		Engine.RunFrame(0.02f);
 		Assert.Equal(new[] { 1, 2, 3, 4 }, Scenes.OpenLevels(menu, 13));
 		Assert.False(menu.level4Locked.activeSelf);
-		Assert.Equal("GamePlay 4", Click(menu.level4Collider));
+		Assert.Equal("GamePlay 4", Play.Click(menu.level4Collider));
 	}
 
 	[Fact]
@@ -61,7 +55,7 @@ public class LevelTests
 		Assert.Equal(new[] { 1 }, Scenes.OpenLevels(menu, 13));
 		Assert.False(menu.level1Locked.activeSelf);
 		Assert.True(menu.level2Locked.activeSelf);
-		Assert.Null(Click(menu.level2Collider));
+		Assert.Null(Play.Click(menu.level2Collider));
 		Assert.Equal("", Application.loadedLevelName);
 	}
 
@@ -73,7 +67,7 @@ public class LevelTests
 		Engine.RunFrame(0.02f);
 		Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, Scenes.OpenLevels(menu, 12));
 		Assert.False(menu.level6Locked.activeSelf);
-		Assert.Equal("GamePlay 6", Click(menu.level6Collider));
+		Assert.Equal("GamePlay 6", Play.Click(menu.level6Collider));
 	}
 
 	[Theory]

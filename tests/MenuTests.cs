@@ -54,8 +54,7 @@ public class MenuTests
 			Scenes.MainCamera();
 			GameObject button = Scenes.Solid(name, 0, 0);
 			button.AddComponent<clickableButton>().targetLevelName = "chosen";
-			Scenes.Click(button);
-			Assert.Equal(level, Engine.RunFrame(0.02f));
+			Assert.Equal(level, Play.Click(button));
 		}
 		Assert.True(Application.quitAsked);
 	}

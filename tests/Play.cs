@@ -11,6 +11,13 @@ static class Play
 		return loaded;
 	}
 
+	// A mouse press on the object over one frame; returns the level it loads, or null.
+	public static string Click(GameObject target)
+	{
+		Scenes.Click(target);
+		return Engine.RunFrame(0.02f);
+	}
+
 	// Something tagged that touches a script, as the engine hands it to OnTriggerEnter.
 	public static Collider Tagged(string tag) => Scenes.Solid(tag, 0, -50, tag).GetComponent<Collider>();
 
