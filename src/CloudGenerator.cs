@@ -33,7 +33,7 @@ public class CloudGenerator : MonoBehaviour
         a2.y = num2 = y2;
         Vector3 vector2;
         this.transform.position = vector2 = a2;
-        var x = gameObject.transform.localScale.x*UnityEngine.Random.Range(-1, 1);
+        var x = gameObject.transform.localScale.x*(UnityEngine.Random.Range(0, 2)*2 - 1);
         Vector3 a3 = gameObject.transform.localScale;
         float num4;
         a3.x = num4 = x;

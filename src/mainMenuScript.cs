@@ -21,7 +21,7 @@ public class mainMenuScript : MonoBehaviour
             if (Input.GetTouch(i).phase == TouchPhase.Ended)
             {
                 ray = this.cam.ScreenPointToRay(new Vector3(pos.x, pos.y, 0.0F));
-                Physics.Raycast(ray, out hit);
+                if (!Physics.Raycast(ray, out hit)) continue;
                 if (hit.transform.name == "MainMenuMobile") this.displayLoading = true;
                 else if (hit.transform.name == "Exit") Application.Quit();
                 if (hit.transform.name == "Menu") Application.OpenURL("https://play.google.com/store/apps/developer?id=ExampleStudio");

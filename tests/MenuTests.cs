@@ -29,6 +29,7 @@ public class MenuTests
 		mainMenuScript menu = MainMenu();
 		Assert.Null(Touch("Exit", TouchPhase.Ended));
 		Assert.True(Application.quitAsked);
+		Input.AddTouch(new Vector2(5, 5), TouchPhase.Ended);
 		Touch("twitter", TouchPhase.Ended);
 		Assert.Equal(new[] { "https://twitter.com/examplegame" }, Application.openedURLs);
 		Assert.Equal("MainMenuMobile", Touch("MainMenuMobile", TouchPhase.Ended));

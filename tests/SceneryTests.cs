@@ -68,12 +68,15 @@ public class SceneryTests
 	[Fact]
 	public void CloudComesAtARandomHeightWhileTheGeneratorGoesBack()
 	{
+		Random.seed = 1;
 		CloudGenerator clouds = new GameObject("clouds").AddComponent<CloudGenerator>();
 		clouds.prefab1 = Engine.Prefab("cloud");
 		Play.Frames(31, 0.1f);
 		GameObject cloud = Engine.objects.Single(o => o.name == "cloud(Clone)");
 		Assert.InRange(cloud.transform.position.y, 2.62f, 4f);
 		Assert.Equal(2.7f, clouds.transform.position.y);
+		Play.Frames(40, 0.1f);
+		Assert.Equal(new[] { -1f, 1f }, Engine.objects.Where(o => o.name == "cloud(Clone)").Select(o => o.transform.localScale.x).Distinct().Order());
 	}
 
 	[Fact]
