@@ -19,32 +19,19 @@ public class CloudGenerator : MonoBehaviour
     
     public virtual void newOne()
     {
-        GameObject gameObject;
-        var y = UnityEngine.Random.Range(2.62F, 4F);
         Vector3 a = this.transform.position;
-        float num;
-        a.y = num = y;
-        Vector3 vector;
-        this.transform.position = vector = a;
-        gameObject = (GameObject) UnityEngine.Object.Instantiate(this.prefab1, this.transform.position, this.transform.rotation);
-        var y2 = 2.7F;
+        a.y = UnityEngine.Random.Range(2.62F, 4F);
+        this.transform.position = a;
+        GameObject gameObject = (GameObject) UnityEngine.Object.Instantiate(this.prefab1, this.transform.position, this.transform.rotation);
         Vector3 a2 = this.transform.position;
-        float num2;
-        a2.y = num2 = y2;
-        Vector3 vector2;
-        this.transform.position = vector2 = a2;
-        var x = gameObject.transform.localScale.x*(UnityEngine.Random.Range(0, 2)*2 - 1);
+        a2.y = 2.7F;
+        this.transform.position = a2;
         Vector3 a3 = gameObject.transform.localScale;
-        float num4;
-        a3.x = num4 = x;
-        Vector3 vector4;
-        gameObject.transform.localScale = vector4 = a3;
-        var y3 = gameObject.transform.localScale.y*UnityEngine.Random.Range(1, 1);
+        a3.x = gameObject.transform.localScale.x*(UnityEngine.Random.Range(0, 2)*2 - 1);
+        gameObject.transform.localScale = a3;
         Vector3 a4 = gameObject.transform.localScale;
-        float num6;
-        a4.y = num6 = y3;
-        Vector3 vector6;
-        gameObject.transform.localScale = vector6 = a4;
+        a4.y = gameObject.transform.localScale.y*UnityEngine.Random.Range(1, 1);
+        gameObject.transform.localScale = a4;
     }
 
     public virtual void Main()

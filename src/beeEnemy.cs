@@ -24,9 +24,9 @@ public class beeEnemy : MonoBehaviour
     public virtual void Start()
     {
         this.randomHeight = Random.Range(0.0F, 1.0F);
-        Texture beePack = this.beeTexturesPack[Random.Range(0, ((Array)this.beeTexturesPack).Length)];
+        Texture beePack = this.beeTexturesPack[Random.Range(0, this.beeTexturesPack.Length)];
         this.renderer.material.mainTexture = beePack;
-        for (int beelooper = 0; beelooper <= ((Array)this.beeTexturesPack).Length - 1; beelooper++)
+        for (int beelooper = 0; beelooper <= this.beeTexturesPack.Length - 1; beelooper++)
         {
             this.beeTexturesPack[beelooper] = null;
         }
@@ -37,10 +37,8 @@ public class beeEnemy : MonoBehaviour
         this.transform.Translate(this.flyingSpeed*Time.deltaTime, 0.0F, 0.0F);
         float newHeight = this.randomHeight + 1.5F + Mathf.Sin(Time.timeSinceLevelLoad/this.varies + Random.Range(-0.001F, 0.003F));
         Vector3 pos = this.transform.position;
-        float num;
-        pos.y = num = newHeight;
-        Vector3 vector;
-        this.transform.position = vector = pos;
+        pos.y = newHeight;
+        this.transform.position = pos;
         if ((this.transform.position.x < -2))
         {
             UnityEngine.Object.Destroy(this.gameObject);

@@ -10,28 +10,24 @@ public class bossBeehealthDisplay : MonoBehaviour {
 	width=Screen.width/(4.562f);
 	
 	// build guiHolder bar
-	float safer=width;
 	Rect guiInset=guiTexture.pixelInset;
-	guiInset.width=safer;
+	guiInset.width=width;
 	guiTexture.pixelInset=guiInset;
 	
-	float newwidth=width/4;
 	guiInset=guiTexture.pixelInset;
-	guiInset.height=newwidth;
+	guiInset.height=width/4;
 	guiTexture.pixelInset=guiInset;
 	
 	Rect barInset=healthbar.pixelInset;
 	barInset.width=width;
 	healthbar.pixelInset=barInset;
 	
-	newwidth=width/(4.3f);
 	barInset=healthbar.pixelInset;
-	barInset.height=newwidth;
+	barInset.height=width/(4.3f);
 	healthbar.pixelInset=barInset;
 	
-	safer=width/(5.752f);
 	barInset=healthbar.pixelInset;
-	barInset.x=safer;
+	barInset.x=width/(5.752f);
 	healthbar.pixelInset=barInset;
 	
 	bossBee.health=0;
@@ -54,9 +50,7 @@ public class bossBeehealthDisplay : MonoBehaviour {
 	barColor.a=1;
 	healthbar.color=barColor;
 	
-	float newLength=0.0f;
-	
-	newLength=(bossBee.health)*(width/40);
+	float newLength=(bossBee.health)*(width/40);
 	Rect barInset=healthbar.pixelInset;
 	barInset.width=newLength;
 	healthbar.pixelInset=barInset;

@@ -12,6 +12,6 @@ public class enemyGenerator : MonoBehaviour {
 	InvokeRepeating("newOne",startDelay,instantiateSpeed);
 	}
 	public virtual void newOne () {
-	GameObject yy=(GameObject)Instantiate(prefab1,transform.position,transform.rotation);
+	Instantiate(prefab1,transform.position,transform.rotation);
 	}
 }

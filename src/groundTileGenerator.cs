@@ -63,7 +63,7 @@ public class groundTileGenerator : MonoBehaviour {
 	generatedTile=tile1;
 	emptyCount=0;
 	}
-	GameObject xx2=(GameObject)Instantiate(generatedTile,transform.position,transform.rotation);
+	Instantiate(generatedTile,transform.position,transform.rotation);
 	
 	}
 }

@@ -34,8 +34,7 @@ public class mainMenuScript : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool displayLoading = true;
-        if (this.displayLoading == displayLoading)
+        if (this.displayLoading)
         {
             GUI.DrawTexture(new Rect(0.0F, 0.0F, Screen.width, Screen.height), this.helpTexture);
             Application.LoadLevel("MainMenuMobile");

@@ -85,8 +85,6 @@ public class playerScript : MonoBehaviour {
 	public virtual void PlayerUpdate(){
 	//player does animation
 	
-	bool flag=true;
-	
 	if(transform.position.y < 2){
 	playRun();
 	
@@ -118,7 +116,7 @@ public class playerScript : MonoBehaviour {
 	else if(shootGui.HitTest(touch.position) && Input.touches[i].phase==TouchPhase.Began){
 	
 	float rate=0.1f;
-	if(isShield==flag){
+	if(isShield){
 	rate=0.5f;
 	}
 	else{
@@ -163,7 +161,7 @@ public class playerScript : MonoBehaviour {
 	// for pc only // fire start
 	if(Input.GetKeyDown(KeyCode.E)){
 	float rate1=0.1f;
-	if(isShield==flag){
+	if(isShield){
 	rate1=0.5f;
 	}	
 	else{

@@ -6,31 +6,25 @@ public class scalingUI : MonoBehaviour {
 	public GUITexture rightGui;
 	public virtual void Start () {
 	
-	float newWidth=Screen.width/6.25f;
-	float safer=newWidth;
 	Rect leftInset=leftGui.pixelInset;
-	leftInset.width=safer;
+	leftInset.width=Screen.width/6.25f;
 	leftGui.pixelInset=leftInset;
 	
-	newWidth=Screen.width/6.25f;
 	leftInset=leftGui.pixelInset;
-	leftInset.height=(newWidth);
+	leftInset.height=Screen.width/6.25f;
 	leftGui.pixelInset=leftInset;
 	
-	safer=Screen.width/6.25f;
 	Rect rightInset=rightGui.pixelInset;
-	rightInset.width=safer;
+	rightInset.width=Screen.width/6.25f;
 	rightGui.pixelInset=rightInset;
 	
-	newWidth=Screen.width/6.25f;
 	rightInset=rightGui.pixelInset;
-	rightInset.height=(newWidth);
+	rightInset.height=Screen.width/6.25f;
 	rightGui.pixelInset=rightInset;
 	
 	
-	safer=-Screen.width/6.25f;
 	rightInset=rightGui.pixelInset;
-	rightInset.x=safer;
+	rightInset.x=-Screen.width/6.25f;
 	rightGui.pixelInset=rightInset;
 	}
 	

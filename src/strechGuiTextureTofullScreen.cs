@@ -10,18 +10,12 @@ public class strechGuiTextureTofullScreen : MonoBehaviour
 
     public virtual void Start()
     {
-        int width = Screen.width;
         Rect pixelInset = this.guiTexture.pixelInset;
-        float num;
-        pixelInset.width = num = width;
-        Rect rect;
-        this.guiTexture.pixelInset = rect = pixelInset;
-        int height = Screen.height;
+        pixelInset.width = Screen.width;
+        this.guiTexture.pixelInset = pixelInset;
         Rect rect2 = this.guiTexture.pixelInset;
-        float num2;
-        rect2.height = num2 = height;
-        Rect rect3;
-        this.guiTexture.pixelInset = rect3 = rect2;
+        rect2.height = Screen.height;
+        this.guiTexture.pixelInset = rect2;
         UnityEngine.Object.Destroy(this);
     }
 
