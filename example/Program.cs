@@ -179,10 +179,10 @@ public static class Program
 			Engine.RunFrame(0.02f);
 		}
 		Console.WriteLine("bees: " + Engine.objects.Count(o => o.name == "bee(Clone)") + ", balls: " + Engine.objects.Count(o => o.tag == "greenBall")
-			+ ", jump force: " + player.rigidbody.addedForce.y + ", score: " + Mathf.RoundToInt(score.d));
+			+ ", jump force: " + player.rigidbody.addedForce.y + ", score: " + Mathf.RoundToInt(score.points));
 		GameObject ball = Engine.objects.First(o => o.tag == "greenBall");
 		Engine.objects.First(o => o.name == "bee(Clone)").SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
-		Console.WriteLine("a green ball hits a bee: score " + Mathf.RoundToInt(score.d));
+		Console.WriteLine("a green ball hits a bee: score " + Mathf.RoundToInt(score.points));
 		string next = null;
 		while (next == null)
 		{

@@ -60,13 +60,13 @@ public class beeEnemy : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
             UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(incoming.gameObject);
-            score.d += 10;
+            score.points += 10;
         }
         else if (incoming.gameObject.tag == "greenBallSpecial")
         {
             UnityEngine.Object.Destroy(this.gameObject);
             UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation);
-            score.d += 30;
+            score.points += 30;
         }
     }
 

@@ -65,14 +65,14 @@ public class bossBee : MonoBehaviour {
 	if(incoming.gameObject.tag=="greenBall"){
 	Instantiate(explosion,transform.position,Quaternion.identity);
 	Destroy(incoming.gameObject);
-	score.d+=10;
+	score.points+=10;
 	health-=1;
 	renderer.material.color=Color.Lerp(Color.red,Color.white,Time.time);
 	}
 	else if(incoming.gameObject.tag=="greenBallSpecial"){
 	Instantiate(explosion,transform.position,Quaternion.identity);
 	Destroy(incoming.gameObject);
-	score.d+=30;
+	score.points+=30;
 	health-=2;
 	}
 	}

@@ -29,12 +29,12 @@ public class dragonEnemy : MonoBehaviour {
 	Destroy(gameObject);
 	Instantiate(explosion,transform.position,transform.rotation);
 	Destroy(incoming.gameObject);
-	score.d+=10;
+	score.points+=10;
 	}
 	else if(incoming.gameObject.tag == "greenBallSpecial"){
 	Destroy(gameObject);
 	Instantiate(explosion,transform.position,transform.rotation);
-	score.d+=30;
+	score.points+=30;
 	}
 	}
 }

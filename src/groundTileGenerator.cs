@@ -20,8 +20,8 @@ public class groundTileGenerator : MonoBehaviour {
 	InvokeRepeating("newOne",startDelay,instantiateSpeed);
 	}
 	public virtual void newOne () {
-	int xx=Mathf.RoundToInt(Random.Range(0,12));
-	switch(xx){
+	int pick=Mathf.RoundToInt(Random.Range(0,12));
+	switch(pick){
 	case 1:
 	generatedTile=tile1;
 	break;

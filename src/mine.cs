@@ -27,12 +27,12 @@ public class mine : MonoBehaviour {
 	if(incoming.gameObject.tag == "greenBallSpecial"){
 	Destroy(gameObject);
 	Instantiate(explosion,transform.position,transform.rotation);
-	score.d+=30;
+	score.points+=30;
 	}
 	else if(incoming.gameObject.tag == "shield"){
 	Destroy(gameObject);
 	Instantiate(explosion,transform.position,transform.rotation);
-	score.d+=30;
+	score.points+=30;
 	}
 	}
 }

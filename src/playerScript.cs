@@ -17,8 +17,8 @@ public class playerScript : MonoBehaviour {
 	public GameObject shieldBall;
 	private GameObject shootBall;
 	
-	private float timelate=0.0f;
-	private float timelate1=0.0f;
+	private float lastShotTime=0.0f;
+	private float lastJumpTime=0.0f;
 	
 	public static int health=3;
 	public Texture healthTex;
@@ -73,7 +73,7 @@ public class playerScript : MonoBehaviour {
 		deathPosition.z=-2.5f;
 		transform.position=deathPosition;
 		death=true;
-		PlayerPrefs.SetInt("score",Mathf.RoundToInt(score.d));
+		PlayerPrefs.SetInt("score",Mathf.RoundToInt(score.points));
 		Time.timeScale=1;
 		}
 	if(health>0)
@@ -101,9 +101,9 @@ public class playerScript : MonoBehaviour {
 	if (jumpGui.HitTest(touch.position) && Input.touches[i].phase==TouchPhase.Began)
 	{jumpGui.texture=jumpGlow;
 	
-	if(Time.timeSinceLevelLoad-timelate1 >0.1f && transform.position.y<3.6f && jumpCount<=1){
+	if(Time.timeSinceLevelLoad-lastJumpTime >0.1f && transform.position.y<3.6f && jumpCount<=1){
 			rigidbody.AddForce(Vector3.up*jumpHeight);
-			timelate1=Time.timeSinceLevelLoad;
+			lastJumpTime=Time.timeSinceLevelLoad;
 			
 			jumpCount+=1;
 		}
@@ -123,20 +123,20 @@ public class playerScript : MonoBehaviour {
 	rate=0.3f;
 	}
 	shootGui.texture=shootGlow;
-	if(Time.timeSinceLevelLoad-timelate >rate){
+	if(Time.timeSinceLevelLoad-lastShotTime >rate){
 	for(int k=0;k<numberOfShoots;k++){
 	arrowTransform.Rotate(0,-k*3,0);
 	
-	GameObject gs=(GameObject)Instantiate(shootBall,arrowTransform.position,arrowTransform.rotation);
+	GameObject shot=(GameObject)Instantiate(shootBall,arrowTransform.position,arrowTransform.rotation);
 	
 	arrowTransform.Rotate(0,k*3,0);
 	
-	Destroy(gs,3);
+	Destroy(shot,3);
 	
 	}
 						audio.Play();
 						
-						timelate=Time.timeSinceLevelLoad;
+						lastShotTime=Time.timeSinceLevelLoad;
 						}
 	}
 	else{
@@ -148,11 +148,11 @@ public class playerScript : MonoBehaviour {
 	
 	// jump if pressed for pc only
 	if(Input.GetKeyDown(KeyCode.Space)){
-	if(transform.position.y<3.6f && jumpCount<=1 && Time.timeSinceLevelLoad-timelate1 >0.03f){
+	if(transform.position.y<3.6f && jumpCount<=1 && Time.timeSinceLevelLoad-lastJumpTime >0.03f){
 	rigidbody.AddForce(Vector3.up*jumpHeight);
 	
 	jumpCount+=1;
-	timelate1=Time.timeSinceLevelLoad;
+	lastJumpTime=Time.timeSinceLevelLoad;
 	}
 	}
 	// jump end for pc
@@ -168,14 +168,14 @@ public class playerScript : MonoBehaviour {
 	rate1=0.1f;
 	}
 	
-		if(Time.timeSinceLevelLoad-timelate >rate1){
+		if(Time.timeSinceLevelLoad-lastShotTime >rate1){
 		for(int j=0;j<numberOfShoots;j++){
 		arrowTransform.Rotate(0,-j*6,0);
 		Instantiate(shootBall,arrowTransform.position,arrowTransform.rotation);
 		arrowTransform.Rotate(0,j*6,0);
 		audio.Play();
 		}
-		timelate=Time.timeSinceLevelLoad;
+		lastShotTime=Time.timeSinceLevelLoad;
 		}
 		}
 	// for pc only // fire end
@@ -228,8 +228,8 @@ transform.localScale=new Vector3(0.2f,0.2f,0.2f);
 	if(!isShield){
 	health-=1;
 	
-	GameObject or2=(GameObject)Instantiate(hurtPrefab);
-	Destroy(or2,1);
+	GameObject hurt=(GameObject)Instantiate(hurtPrefab);
+	Destroy(hurt,1);
 	Debug.Log("hurtIs generated");
 	
 	}
@@ -251,8 +251,8 @@ transform.localScale=new Vector3(0.2f,0.2f,0.2f);
 	
 	if(!isShield){
 	health-=1;
-	GameObject or=(GameObject)Instantiate(hurtPrefab);
-	Destroy(or,1);
+	GameObject hurt=(GameObject)Instantiate(hurtPrefab);
+	Destroy(hurt,1);
 	}
 	}
 	else if(incoming.gameObject.tag == "shield"){

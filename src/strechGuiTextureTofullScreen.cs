@@ -10,12 +10,12 @@ public class strechGuiTextureTofullScreen : MonoBehaviour
 
     public virtual void Start()
     {
-        Rect pixelInset = this.guiTexture.pixelInset;
-        pixelInset.width = Screen.width;
-        this.guiTexture.pixelInset = pixelInset;
-        Rect rect2 = this.guiTexture.pixelInset;
-        rect2.height = Screen.height;
-        this.guiTexture.pixelInset = rect2;
+        Rect widthInset = this.guiTexture.pixelInset;
+        widthInset.width = Screen.width;
+        this.guiTexture.pixelInset = widthInset;
+        Rect heightInset = this.guiTexture.pixelInset;
+        heightInset.height = Screen.height;
+        this.guiTexture.pixelInset = heightInset;
         UnityEngine.Object.Destroy(this);
     }
 

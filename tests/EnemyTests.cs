@@ -6,7 +6,7 @@ public class EnemyTests
 	public EnemyTests()
 	{
 		Engine.Reset();
-		score.d = 0;
+		score.points = 0;
 	}
 
 	static T Enemy<T>(float x, string name = "enemy") where T : MonoBehaviour, new()
@@ -34,7 +34,7 @@ public class EnemyTests
 		Collider ball = Play.Tagged("greenBall");
 		bee.gameObject.SendMessage("OnTriggerEnter", ball);
 		Engine.RunFrame(0.02f);
-		Assert.Equal(10, score.d);
+		Assert.Equal(10, score.points);
 		Assert.Equal(0, Play.Count("enemy") + Play.Count("greenBall"));
 		Assert.Equal(1, Play.Count("explosion(Clone)"));
 	}
@@ -48,7 +48,7 @@ public class EnemyTests
 		Enemy<dragonEnemy>(3).gameObject.SendMessage("OnCollisionEnter", new Collision(ball.gameObject));
 		Enemy<mine>(3).gameObject.SendMessage("OnCollisionEnter", new Collision(ball.gameObject));
 		Engine.RunFrame(0.02f);
-		Assert.Equal(120, score.d);
+		Assert.Equal(120, score.points);
 		Assert.Equal(0, Play.Count("enemy"));
 		Assert.Equal(1, Play.Count("greenBallSpecial"));
 	}
@@ -61,11 +61,11 @@ public class EnemyTests
 		mine mine = Enemy<mine>(3);
 		mine.gameObject.SendMessage("OnCollisionEnter", Play.Bump("greenBall"));
 		Engine.RunFrame(0.02f);
-		Assert.Equal(20, score.d);
+		Assert.Equal(20, score.points);
 		Assert.Equal(1, Play.Count("enemy"));
 		mine.gameObject.SendMessage("OnCollisionEnter", Play.Bump("shield"));
 		Engine.RunFrame(0.02f);
-		Assert.Equal(50, score.d);
+		Assert.Equal(50, score.points);
 		Assert.Equal(0, Play.Count("enemy"));
 	}
 
@@ -94,7 +94,7 @@ public class EnemyTests
 		boss.gameObject.SendMessage("OnTriggerEnter", Play.Tagged("greenBall"));
 		boss.gameObject.SendMessage("OnTriggerEnter", Play.Tagged("greenBallSpecial"));
 		Assert.Equal(37, bossBee.health);
-		Assert.Equal(40, score.d);
+		Assert.Equal(40, score.points);
 		while (bossBee.health > 0) boss.gameObject.SendMessage("OnTriggerEnter", Play.Tagged("greenBall"));
 		Engine.RunFrame(0.1f);
 		Assert.Equal(0, Play.Count("enemy"));

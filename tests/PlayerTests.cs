@@ -96,7 +96,7 @@ public class PlayerTests
 	public void DeathSavesTheScoreAndShowsTheScoresAfterTwoPointEightSeconds()
 	{
 		Engine.RunFrame(0.2f);
-		int scored = Mathf.RoundToInt(score.d);
+		int scored = Mathf.RoundToInt(score.points);
 		player.gameObject.SendMessage("OnTriggerEnter", Play.Tagged("deathHole"));
 		Engine.RunFrame(0.2f);
 		Assert.True(scored > 0);

@@ -21,10 +21,10 @@ public class ScoreTests
 		score counter = Counter();
 		Engine.RunFrame(0.1f);
 		Engine.RunFrame(0.1f);
-		Assert.True(score.d > 1);
+		Assert.True(score.points > 1);
 		Assert.Equal("SCORE : 1   ", counter.guiText.text);
 		Assert.Equal("GamePlay 3", Play.Frames(4, 0.1f));
-		Assert.True(score.d > 5);
+		Assert.True(score.points > 5);
 	}
 
 	[Fact]
@@ -33,7 +33,7 @@ public class ScoreTests
 		score counter = Counter();
 		Time.timeScale = 0.9f;
 		Play.Frames(3, 0.1f);
-		Assert.Equal(0, score.d);
+		Assert.Equal(0, score.points);
 		Assert.Equal("", counter.guiText.text);
 	}
 
