@@ -176,7 +176,6 @@ public class MenuLevelLock : MonoBehaviour
         {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
-            hit = new RaycastHit();
             if (Physics.Raycast(ray, out hit, 20.0F))
             {
                 if (hit.collider.name == "Level1Collider") Application.LoadLevel("GamePlay 1");

@@ -13,7 +13,6 @@ public class mainMenuScript : MonoBehaviour
     public virtual void Update()
     {
         RaycastHit hit;
-        hit = new RaycastHit();
         for (int i = 0; i < Input.touchCount; i++)
         {
             Vector2 pos = Input.GetTouch(i).position;
